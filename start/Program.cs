@@ -45,8 +45,8 @@ public static class Program
             input = () => Click(words[1], words.Length > 2 ? words[2] : null);
         else if (words[0] == "key" && words.Length > 1 && words[1] == "escape")
             Engine.KeyDown(KeyCode.Escape);
-        else if (words[0] == "wait" && words.Length > 1)
-            for (int frame = 1; frame < Math.Round(double.Parse(words[1], CultureInfo.InvariantCulture) / FrameSeconds); frame++)
+        else if (words[0] == "wait" && words.Length > 1 && double.TryParse(words[1], NumberStyles.Float, CultureInfo.InvariantCulture, out double seconds))
+            for (int frame = 1; frame < Math.Round(seconds / FrameSeconds); frame++)
                 Engine.Frame(FrameSeconds);
         else if (words[0] == "show")
             render = Show;
@@ -64,15 +64,14 @@ public static class Program
             if (target == null)
                 continue;
             var parameters = target.GetParameters();
-            object[] arguments = parameters.Length == 0 ? null
-                : new object[] { parameters[0].ParameterType == typeof(int) ? int.Parse(argument) : argument };
             try
             {
-                target.Invoke(script, arguments);
+                target.Invoke(script, parameters.Length == 0 ? null
+                    : new object[] { parameters[0].ParameterType == typeof(int) ? int.Parse(argument) : argument });
             }
-            catch (TargetInvocationException e)
+            catch (Exception e)
             {
-                Console.Error.WriteLine(e.InnerException);
+                Console.Error.WriteLine((e as TargetInvocationException)?.InnerException ?? e);
             }
             return;
         }

@@ -6,7 +6,7 @@ using System.Collections.Generic;
 using System.Linq;
 using UnityEngine;
 
-public enum LeanTweenType { linear, easeSpring, easeOutBack }
+public enum LeanTweenType { easeSpring, easeOutBack }
 
 public class LeanTween : MonoBehaviour
 {
@@ -97,9 +97,7 @@ public class LTDescr
             t -= 1;
             return t * t * ((overshoot + 1) * t + overshoot) + 1;
         }
-        if (ease == LeanTweenType.easeSpring)
-            // A damped swing about the target that dies out at the end.
-            return (float)(1 - Math.Cos(3 * Math.PI * t) * Math.Exp(-4 * t) * (1 - t));
-        return t;
+        // easeSpring: a damped swing about the target that dies out at the end.
+        return (float)(1 - Math.Cos(3 * Math.PI * t) * Math.Exp(-4 * t) * (1 - t));
     }
 }

@@ -243,7 +243,7 @@ namespace UnityEngine
         internal static float frameTime;
         internal static int frameCount, pending = -1;
         public static int sceneIndex { get; private set; }
-        public static string sceneName => scenes.Count > 0 ? scenes[sceneIndex].name : null;
+        public static string sceneName => scenes[sceneIndex].name;
         public static bool quit;
 
         /// <summary>Adds a scene to the build; build makes and wires its objects, as a scene file would.</summary>
