@@ -41,8 +41,6 @@ namespace UnityEngine
     {
         public GameObject gameObject { get; internal set; }
         public Transform transform => gameObject.transform;
-
-        public T GetComponent<T>() where T : Component => gameObject.GetComponent<T>();
     }
 
     public class Transform : Component
