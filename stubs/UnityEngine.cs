@@ -274,11 +274,11 @@ namespace UnityEngine
             }
             input?.Invoke();
             foreach (var behaviour in behaviours)
-                if (behaviour.started && !behaviour.destroyed && behaviour.gameObject.activeSelf)
+                if (behaviour.started && behaviour.gameObject.activeSelf)
                     behaviour.Call("Update");
             foreach (var coroutine in coroutines.ToList())
             {
-                if (coroutine.owner.destroyed || coroutine.frame == frameCount || (coroutine.wait -= Time.deltaTime) > 0)
+                if (coroutine.frame == frameCount || (coroutine.wait -= Time.deltaTime) > 0)
                     continue;
                 if (!coroutine.Step())
                     coroutines.Remove(coroutine);
