@@ -44,6 +44,9 @@ public class JobTests
         Assert.False(Showing("soff"));
         Assert.Equal(1, PlayerPrefs.GetInt("SoundOn"));
         Assert.Equal(0, PlayerPrefs.GetInt("SoundOff"));
+        Do("click soundon", "click NO", "wait 0");
+        Assert.True(Showing("son"));
+        Assert.False(AudioListener.pause); // a mute before the reload is lifted with the icon
     }
 
     [Fact]

@@ -25,7 +25,9 @@ public class GameMainMenu : MonoBehaviour
             Rem_ads.SetActive(false);
         }
 
-        // The sound flags are reset to on at every menu load, whatever was stored before.
+        // The sound is reset to on at every menu load, whatever was stored before, so the audio
+        // pause left by a mute before the reload is lifted with the flags and icons.
+        AudioListener.pause = false;
         PlayerPrefs.SetInt("SoundOn", 1);
         PlayerPrefs.SetInt("SoundOff", 0);
         son.SetActive(true);
