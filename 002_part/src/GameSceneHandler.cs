@@ -303,7 +303,7 @@ public class GameSceneHandler : MonoBehaviour {
 				
 			} else if (levelno == 9) {
 				
-					for (int i = 23; i < Allwolfs.Length-1; i++) {
+					for (int i = 23; i < Allwolfs.Length; i++) {
 						Allwolfs [i].SetActive (false);
 					}
 				
@@ -441,7 +441,7 @@ public class GameSceneHandler : MonoBehaviour {
 
 			} else if (levelno == 9) {
 
-				for (int i = 23; i < AllBears.Length-1; i++) {
+				for (int i = 23; i < AllBears.Length; i++) {
 					AllBears [i].SetActive (false);
 				}
 
@@ -577,7 +577,7 @@ public class GameSceneHandler : MonoBehaviour {
 
 			} else if (levelno == 9) {
 
-				for (int i = 23; i < AllZeb.Length-1; i++) {
+				for (int i = 23; i < AllZeb.Length; i++) {
 					AllZeb [i].SetActive(false);
 				}
 
@@ -712,7 +712,7 @@ public class GameSceneHandler : MonoBehaviour {
 
 			} else if (levelno == 9) {
 
-				for (int i = 23; i < Alleli.Length-1; i++) {
+				for (int i = 23; i < Alleli.Length; i++) {
 					Alleli [i].SetActive(false);
 				}
 
@@ -847,7 +847,7 @@ public class GameSceneHandler : MonoBehaviour {
 
 			} else if (levelno == 9) {
 
-				for (int i = 23; i < AllLions.Length-1; i++) {
+				for (int i = 23; i < AllLions.Length; i++) {
 					AllLions [i].SetActive(false);
 				}
 
@@ -981,7 +981,7 @@ public class GameSceneHandler : MonoBehaviour {
 
 			} else if (levelno == 9) {
 
-				for (int i = 23; i < AllBoars.Length-1; i++) {
+				for (int i = 23; i < AllBoars.Length; i++) {
 					AllBoars [i].SetActive(false);
 				}
 
@@ -1116,7 +1116,7 @@ public class GameSceneHandler : MonoBehaviour {
 
 			} else if (levelno == 9) {
 
-				for (int i = 23; i < AllFoxex.Length-1; i++) {
+				for (int i = 23; i < AllFoxex.Length; i++) {
 					AllFoxex [i].SetActive(false);
 				}
 
@@ -1251,7 +1251,7 @@ public class GameSceneHandler : MonoBehaviour {
 
 			} else if (levelno == 9) {
 
-				for (int i = 23; i < AllHippos.Length-1; i++) {
+				for (int i = 23; i < AllHippos.Length; i++) {
 					AllHippos [i].SetActive(false);
 				}
 
@@ -1386,7 +1386,7 @@ public class GameSceneHandler : MonoBehaviour {
 
 			} else if (levelno == 9) {
 
-				for (int i = 23; i < AllRhinos.Length-1; i++) {
+				for (int i = 23; i < AllRhinos.Length; i++) {
 					AllRhinos [i].SetActive(false);
 				}
 
@@ -1520,7 +1520,7 @@ public class GameSceneHandler : MonoBehaviour {
 
 			} else if (levelno == 9) {
 
-				for (int i = 23; i < AllSheeps.Length-1; i++) {
+				for (int i = 23; i < AllSheeps.Length; i++) {
 					AllSheeps [i].SetActive(false);
 				}
 
@@ -1654,7 +1654,7 @@ public class GameSceneHandler : MonoBehaviour {
 
 			} else if (levelno == 9) {
 
-				for (int i = 23; i < AllCows.Length-1; i++) {
+				for (int i = 23; i < AllCows.Length; i++) {
 					AllCows [i].SetActive(false);
 				}
 
@@ -1789,7 +1789,7 @@ public class GameSceneHandler : MonoBehaviour {
 
 			} else if (levelno == 9) {
 
-				for (int i = 23; i < AllStags.Length-1; i++) {
+				for (int i = 23; i < AllStags.Length; i++) {
 					AllStags [i].SetActive(false);
 				}
 
