@@ -29,7 +29,7 @@ public class AdsManager : MonoBehaviour {
 		}
 	}
 
-	public void ShowUnityAdd ()
+	public void ShowUnityAd ()
 	{
 		Advertisement.Show ();
 	}

@@ -32,14 +32,14 @@ public class GameSceneHandler : MonoBehaviour {
 	/// Whole seconds shown on the timer. It only changes while the clock runs, so the display holds
 	/// its last value during a pause and after a result.
 	/// </summary>
-	private int temp;
+	private int secondsShown;
 
 
 	private Text Timer;
 	private int levelno;
 	private string animalname;
 	public GameObject targetRemaingLength;
-	Text vv;
+	Text remainingText;
 
 	/// <summary>
 	/// Static, so it keeps its value across scene loads. Start resets it at the beginning of each
@@ -95,7 +95,7 @@ public class GameSceneHandler : MonoBehaviour {
 	/// <summary>
 	/// Keeps the interstitial to one per round, whether the round ends in a win or a loss.
 	/// </summary>
-	int addcounter;
+	int adcounter;
 
 	public static bool shoot = false;
 	void Awake()
@@ -187,7 +187,7 @@ public class GameSceneHandler : MonoBehaviour {
 		levelno = PlayerPrefs.GetInt("level_no");
 		print (levelno);
 		Timer = MyTimer.GetComponent<Text> ();
-		vv = targetRemaingLength.GetComponent<Text>();
+		remainingText = targetRemaingLength.GetComponent<Text>();
 		/// <summary>
 		/// Initialize all levels timers and and targets.
 		/// </summary>
@@ -1948,7 +1948,7 @@ public class GameSceneHandler : MonoBehaviour {
 		levelno = PlayerPrefs.GetInt("level_no");
 		// This shows how many tagged animals are still active, not how many kills are still
 		// needed. The two differ when more animals are active than the target.
-		vv.text = " " + RemainingAnimals.Length;
+		remainingText.text = " " + RemainingAnimals.Length;
 
 		/// <summary>
 		/// Deciding the game result
@@ -1960,7 +1960,7 @@ public class GameSceneHandler : MonoBehaviour {
 			timeLeft -= Time.deltaTime;
 			// The cast truncates toward zero. For example, 14.7 s shows as 14, and the last
 			// fraction of a second shows as 0.
-			temp =(int)timeLeft;
+			secondsShown =(int)timeLeft;
 
 			/// <summary>
 			/// deciding result while time is on if player successfully kill the target.
@@ -1980,7 +1980,7 @@ public class GameSceneHandler : MonoBehaviour {
 
 		}
 		
-		Timer.text = " " + temp;
+		Timer.text = " " + secondsShown;
 
 
 		/// <summary>
@@ -1998,7 +1998,7 @@ public class GameSceneHandler : MonoBehaviour {
 
 
 			}
-			if (addcounter < 1) {
+			if (adcounter < 1) {
 				// gamead counts down from 2 only until the ad step has run. Going from 2 to below
 				// 0.4 takes about 1.6 s after the result.
 				gamead -= Time.deltaTime;
@@ -2009,7 +2009,7 @@ public class GameSceneHandler : MonoBehaviour {
 						AdsManager.Instance.ShowInterstitial ();
 					}
 					// This counts even when no ad is shown, so the ad step ends either way.
-					addcounter++;
+					adcounter++;
 				}
 			}
 
@@ -2033,13 +2033,13 @@ public class GameSceneHandler : MonoBehaviour {
 
 
 			}
-			if (addcounter < 1) {
+			if (adcounter < 1) {
 				gamead -= Time.deltaTime;
 				if (gamead < .4f) {
 					if (PlayerPrefs.GetInt("RemoveAD")==0) {
 						AdsManager.Instance.ShowInterstitial ();
 					}
-					addcounter++;
+					adcounter++;
 				}
 			}
 
@@ -2073,7 +2073,7 @@ public class GameSceneHandler : MonoBehaviour {
 	public void Game_Paused(){
 		
 		if (PlayerPrefs.GetInt ("RemoveAD") == 0) {
-			AdsManager.Instance.ShowUnityAdd ();
+			AdsManager.Instance.ShowUnityAd ();
 		}
 		GamePaused = true;
 

@@ -613,7 +613,7 @@ public class LevelManagerGame : MonoBehaviour {
 	/// Called by the level buttons with their level number. The number is stored as given, with no
 	/// range check.
 	/// </summary>
-	public void SelectLevelNo(int a)
+	public void SelectLevelNo(int levelNo)
 
 	{
 		
@@ -622,7 +622,7 @@ public class LevelManagerGame : MonoBehaviour {
 		s1.SetActive (true);
 		// The play scene reads "level_no" to know which level to build. It is written before the
 		// load so that scene can see it.
-		PlayerPrefs.SetInt ("level_no",a);
+		PlayerPrefs.SetInt ("level_no",levelNo);
 
 
 
