@@ -2060,9 +2060,9 @@ public class GameSceneHandler : MonoBehaviour {
 			// move of -820. Two calls in the same direction move the panel twice. Each move takes
 			// 0.6 s with easeOutBack, which overshoots a little and settles. An XorY other than
 			// "XAxis" or "YAxis" moves nothing.
-			LeanTween.moveX (obj, obj.anchoredPosition3D.x + (tweenValue), 0.6f).setEase (LeanTweenType.easeOutBack).setDelay (tweenDelayTime);
+			LeanTween.moveX (obj, obj.anchoredPosition3D.x + tweenValue, 0.6f).setEase (LeanTweenType.easeOutBack).setDelay (tweenDelayTime);
 		} else if (XorY.Equals ("YAxis")) {
-			LeanTween.moveY (obj, obj.anchoredPosition3D.y + (tweenValue), 0.6f).setEase (LeanTweenType.easeOutBack).setDelay (tweenDelayTime);
+			LeanTween.moveY (obj, obj.anchoredPosition3D.y + tweenValue, 0.6f).setEase (LeanTweenType.easeOutBack).setDelay (tweenDelayTime);
 		}
 
 	}
