@@ -3,7 +3,7 @@ using UnityEngine;
 using Xunit;
 using static Player;
 
-/// <summary>The rules the jobs rest on.</summary>
+/// <summary>The rules that play rests on.</summary>
 public class RuleTests
 {
     [Fact]

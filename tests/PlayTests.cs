@@ -3,8 +3,8 @@ using UnityEngine;
 using Xunit;
 using static Player;
 
-/// <summary>One test for each job of the game, played through the start program.</summary>
-public class JobTests
+/// <summary>One test for each thing a player does in the game, played through the start program.</summary>
+public class PlayTests
 {
     static void Menu()
     {
